@@ -53,8 +53,9 @@ namespace WELRIFEN
             _documento.Close();
 
             // This opens the PDF with whatever program the shell has registered for that file
-            // type.
-            if (abrir) System.Diagnostics.Process.Start(pdfPath);
+            // type; on Unix that shell is xdg-open, which Mono does not fall back to by itself.
+            if (abrir && Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + pdfPath + "\"");
+            else if (abrir) System.Diagnostics.Process.Start(pdfPath);
         }
 
         /// <summary>
@@ -708,9 +709,9 @@ namespace WELRIFEN
                 if (_c.Complemento.Nomina.OtrosPagos.OtroPago.Count > 0)
                 {
                     tabla3.AddCell(new Phrase("Otros Pagos", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
-                    var celda2 = new PdfPCell();
-                    celda2.Border = Rectangle.RIGHT_BORDER;
-                    tabla3.AddCell(celda2);
+                    var celda7 = new PdfPCell();
+                    celda7.Border = Rectangle.RIGHT_BORDER;
+                    tabla3.AddCell(celda7);
                     foreach (NOtroPago p in _c.Complemento.Nomina.OtrosPagos.OtroPago)
                     {
                         // One-cent other payments are left out of the listing, matching the cent
@@ -735,11 +736,11 @@ namespace WELRIFEN
             tabla4.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             tabla4.LockedWidth = true;
 
-            var celda = new PdfPCell(new Phrase("DEDUCCIONES", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
-            celda.Border = 0;
-            celda.HorizontalAlignment = Element.ALIGN_CENTER;
-            celda.Colspan = 2;
-            tabla4.AddCell(celda);
+            var celda6 = new PdfPCell(new Phrase("DEDUCCIONES", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
+            celda6.Border = 0;
+            celda6.HorizontalAlignment = Element.ALIGN_CENTER;
+            celda6.Colspan = 2;
+            tabla4.AddCell(celda6);
             var existeISR = false;
             // celda4 and celda5, the column headers, are added to both the earnings and the
             // deductions tables.
