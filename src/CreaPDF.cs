@@ -34,23 +34,33 @@ namespace WELRIFEN
             _documento = new Document(PageSize.LETTER);
 
             string pdfPath = rutaPDF;
-            // The FileStream is handed to the writer and is released when the document is closed
-            // at line 44. An exception between here and Close leaves the file open and partly
-            // written.
-            _writer = PdfWriter.GetInstance(_documento, new FileStream(pdfPath, FileMode.Create));
-            _writer.PageEvent = new ITextEvents();
+            // The FileStream is handed to the writer and is released when the document is closed.
+            // An exception before Close releases it and deletes the partly written file, then goes
+            // on to the caller.
+            FileStream archivo = new FileStream(pdfPath, FileMode.Create);
+            try
+            {
+                _writer = PdfWriter.GetInstance(_documento, archivo);
+                _writer.PageEvent = new ITextEvents();
 
-            AgregaPropiedadesDocumento();
+                AgregaPropiedadesDocumento();
 
-            _documento.Open();
-            AgregarTitulo();
-            AgregarTabla(logo);
-            AgregarPercepcionesDeducciones();
-            AgregarMensaje();
-            AgregarAddenda();
-            AgregarDatosFiscales();
+                _documento.Open();
+                AgregarTitulo();
+                AgregarTabla(logo);
+                AgregarPercepcionesDeducciones();
+                AgregarMensaje();
+                AgregarAddenda();
+                AgregarDatosFiscales();
 
-            _documento.Close();
+                _documento.Close();
+            }
+            catch
+            {
+                archivo.Dispose();
+                File.Delete(pdfPath);
+                throw;
+            }
 
             // This opens the PDF with whatever program the shell has registered for that file
             // type; on Unix that shell is xdg-open, which Mono does not fall back to by itself.
@@ -596,17 +606,16 @@ namespace WELRIFEN
             celdaSello3.Colspan = 5;
             table.AddCell(celdaSello3);
             
-            // The complement string is built from fields in a fixed order, separated by pipes,
-            // with "||" at both ends. _c.Fecha.ToString() uses the current culture's date format,
-            // unlike the "s" format used elsewhere.
+            // The complement string is built from the stamp's fields in a fixed order, separated by
+            // pipes, with "||" at both ends. The stamping date takes the "s" format, as in the XML.
             Phrase phrase = new Phrase();
             phrase.Add(new Chunk("Cadena original Complemento de certificado digital del SAT\n", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
             StringBuilder cadOrig2 = new StringBuilder();
             cadOrig2.Append("||");
             cadOrig2.Append("1.0|");
             cadOrig2.Append(_c.Complemento.TimbreFiscalDigital.UUID + "|");
-            cadOrig2.Append(_c.Fecha.ToString() + "|");
-            cadOrig2.Append(_c.Complemento.TimbreFiscalDigital.SelloSAT + "|");
+            cadOrig2.Append(_c.Complemento.TimbreFiscalDigital.FechaTimbrado.ToString("s") + "|");
+            cadOrig2.Append(_c.Complemento.TimbreFiscalDigital.SelloCFD + "|");
             cadOrig2.Append(_c.Complemento.TimbreFiscalDigital.NoCertificadoSAT + "||");
 
             phrase.Add(new Chunk(cadOrig2.ToString(), new Font(Font.FontFamily.HELVETICA, 8)));

@@ -39,7 +39,7 @@ namespace WELRIFEN
             }
             Image logo = null;
             if (txtLogo.Text != "") logo = Image.FromFile(txtLogo.Text);
-            CreaPDF xpdf = new CreaPDF(txtXML.Text, txtXML.Text.Replace(".xml", ".pdf"), logo, true);
+            CreaPDF xpdf = new CreaPDF(txtXML.Text, Path.ChangeExtension(txtXML.Text, ".pdf"), logo, true);
         }
     }
 }

@@ -108,7 +108,7 @@ namespace WELRIFEN
                         {
                             // Each PDF is written next to its XML in the given folder, with the
                             // same name: "f1.xml" becomes "f1.pdf".
-                            filepdf = args[0] + "\\" + fi.Name.Replace(".xml", ".pdf");
+                            filepdf = args[0] + "\\" + Path.ChangeExtension(fi.Name, ".pdf");
                             CreaPDF xpdf = new CreaPDF(fi.FullName, filepdf, logo, false);
                         }
                     }

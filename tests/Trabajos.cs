@@ -31,6 +31,7 @@ namespace XAP.Tests
             Assert.Contains("($6,819.49)", texto);
             Assert.Contains("(SEIS MIL OCHOCIENTOS DIECINUEVE PESOS 49/100 M.N.)", texto);
             Assert.Contains("(P\u00e1gina 1)", texto);
+            Assert.Contains("|2026-11-30T09:16:02|QWxhZGRpbjpvcGVuIHNlc2FtZQ==ABCD1234|00001000000505211329||)", texto);
             var qr = Assert.Single(Imagenes(pdf));
             Assert.Equal("https://verificacfdi.facturaelectronica.sat.gob.mx/default.aspx?id=6f3a1c2e-9b7d-4e21-8a55-0c1d2e3f4a5b"
                 + "&re=EKU9003173C9&rr=XOJI740919U48&tt=6819.500000&fe=ABCD1234", LeerQR(qr));
@@ -67,13 +68,17 @@ namespace XAP.Tests
         public void Ventana_GenerarPdfEscribeElRecibo()
         {
             string carpeta = NuevaCarpeta();
+            File.Copy(Path.Combine(carpeta, "nomina.xml"), Path.Combine(carpeta, "MAYUS.XML"));
             using (Form1 ventana = new Form1())
             {
                 ventana.Show();
                 ventana.Controls["txtXML"].Text = Path.Combine(carpeta, "nomina.xml");
                 ((Button)ventana.Controls["btnGenerar"]).PerformClick();
+                ventana.Controls["txtXML"].Text = Path.Combine(carpeta, "MAYUS.XML");
+                ((Button)ventana.Controls["btnGenerar"]).PerformClick();
             }
             Assert.Contains("($6,819.49)", Texto(Path.Combine(carpeta, "nomina.pdf")));
+            Assert.Contains("($6,819.49)", Texto(Path.Combine(carpeta, "MAYUS.pdf")));
         }
     }
 }
