@@ -50,7 +50,7 @@ namespace WELRIFEN
                            
                             if(File.Exists(args[0]))
                             {
-                                filexml = args[0].ToString();
+                                filexml = args[0];
                             }
                             else
                             {
@@ -120,7 +120,7 @@ namespace WELRIFEN
                         Image logo;
                         if (File.Exists(args[0]))
                         {
-                            filexml = args[0].ToString();
+                            filexml = args[0];
                         }
                         else
                         {
@@ -135,7 +135,7 @@ namespace WELRIFEN
                             }
                         }
 
-                        filepdf = filepdf = args[0].Replace(".xml", ".pdf");
+                        filepdf = args[0].Replace(".xml", ".pdf");
                         string origenLogo = args[1];
                         logo = System.Drawing.Image.FromFile(origenLogo);
                         CreaPDF xpdf = new CreaPDF(filexml, filepdf, logo, true);
@@ -155,7 +155,7 @@ namespace WELRIFEN
 
                         if (File.Exists(args[0]))
                         {
-                            filexml = args[0].ToString();
+                            filexml = args[0];
                         }
                         else
                         {
