@@ -33,11 +33,10 @@ namespace WELRIFEN
 
             _documento = new Document(PageSize.LETTER);
 
-            string pdfPath = rutaPDF;
             // The FileStream is handed to the writer and is released when the document is closed.
             // An exception before Close releases it and deletes the partly written file, then goes
             // on to the caller.
-            FileStream archivo = new FileStream(pdfPath, FileMode.Create);
+            FileStream archivo = new FileStream(rutaPDF, FileMode.Create);
             try
             {
                 _writer = PdfWriter.GetInstance(_documento, archivo);
@@ -58,14 +57,14 @@ namespace WELRIFEN
             catch
             {
                 archivo.Dispose();
-                File.Delete(pdfPath);
+                File.Delete(rutaPDF);
                 throw;
             }
 
             // This opens the PDF with whatever program the shell has registered for that file
             // type; on Unix that shell is xdg-open, which Mono does not fall back to by itself.
-            if (abrir && Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + pdfPath + "\"");
-            else if (abrir) System.Diagnostics.Process.Start(pdfPath);
+            if (abrir && Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + rutaPDF + "\"");
+            else if (abrir) System.Diagnostics.Process.Start(rutaPDF);
         }
 
         /// <summary>
@@ -151,7 +150,6 @@ namespace WELRIFEN
         /// </summary>
         private bool ExisteSubsidioParaElEmpleo()
         {
-            var existe = false;
             if (_c.Complemento.Nomina.OtrosPagos != null)
             {
                 foreach (NOtroPago op in _c.Complemento.Nomina.OtrosPagos.OtroPago)
@@ -161,7 +159,7 @@ namespace WELRIFEN
                     if (op.Importe == 0.01M) return true;
                 }
             }
-            return existe;
+            return false;
         }
 
         /// <summary>
@@ -737,7 +735,6 @@ namespace WELRIFEN
                     }
                 }
             }
-            var anchosCeldasD = new float[] { 190, 90 };
             var tabla4 = new PdfPTable(anchosCeldasP);
             tabla4.DefaultCell.Border = 0;
             tabla4.SetTotalWidth(anchosCeldasP);
@@ -757,9 +754,8 @@ namespace WELRIFEN
             tabla4.AddCell(celda5);
             if (_c.Complemento.Nomina.Deducciones != null)
             {
-                foreach (NDeduccion ded in _c.Complemento.Nomina.Deducciones.Deduccion)
+                foreach (NDeduccion deduccion in _c.Complemento.Nomina.Deducciones.Deduccion)
                 {
-                    var deduccion = ded;
                     // The check for "IMPUESTO RETENIDO" ignores case. When no deduction has that
                     // concept, the addenda's ISR caused and applied subsidy are printed first as
                     // explanatory lines.
@@ -769,7 +765,7 @@ namespace WELRIFEN
                 if (!existeISR)
                 {
                     tabla4.AddCell(new Phrase("ISR Causado               (-)", new Font(Font.FontFamily.HELVETICA, 8)));
-                    var celdaAux1 = new PdfPCell(new Phrase(new Phrase(_c.Addenda.IsrCausado.ToString("C2"), new Font(Font.FontFamily.HELVETICA, 8))));
+                    var celdaAux1 = new PdfPCell(new Phrase(_c.Addenda.IsrCausado.ToString("C2"), new Font(Font.FontFamily.HELVETICA, 8)));
                     celdaAux1.HorizontalAlignment = Element.ALIGN_RIGHT;
                     celdaAux1.Border = 0;
                     tabla4.AddCell(celdaAux1);
@@ -781,11 +777,10 @@ namespace WELRIFEN
                 }
 
 
-                foreach (NDeduccion ded in _c.Complemento.Nomina.Deducciones.Deduccion)
+                foreach (NDeduccion deduccion in _c.Complemento.Nomina.Deducciones.Deduccion)
                 {
-                    var deduccion = ded;
                     tabla4.AddCell(new Phrase(deduccion.Concepto, new Font(Font.FontFamily.HELVETICA, 8)));
-                    var celdaAux = new PdfPCell(new Phrase(new Phrase(deduccion.Importe.ToString("C2"), new Font(Font.FontFamily.HELVETICA, 8))));
+                    var celdaAux = new PdfPCell(new Phrase(deduccion.Importe.ToString("C2"), new Font(Font.FontFamily.HELVETICA, 8)));
                     celdaAux.HorizontalAlignment = Element.ALIGN_RIGHT;
                     celdaAux.Border = 0;
                     tabla4.AddCell(celdaAux);
