@@ -102,7 +102,7 @@ namespace WELRIFEN
             var total = _c.Total;
             // A one-cent other-payment entry marks an employment subsidy, and that cent is taken
             // off the printed net. Example: a Total of 1500.01 with such an entry shows $1,500.00.
-            // Lines 459 and 476 apply the same rule, so change all three together.
+            // AgregarDatosFiscales applies the same rule twice, so change all three together.
             if (ExisteSubsidioParaElEmpleo())
                 total -= .01M;
             var celdaTotal = new PdfPCell(new Phrase(total.ToString("C2"), new Font(Font.FontFamily.HELVETICA, 8)));
