@@ -96,7 +96,7 @@ namespace WELRIFEN
             // This empty, borderless cell only pushes the label and the amount to the right edge.
             var celdaNeto = new PdfPCell(new Phrase("", new Font(Font.FontFamily.HELVETICA, 8)));
             celdaNeto.HorizontalAlignment = Element.ALIGN_RIGHT;
-            celdaNeto.Border = 0;
+            celdaNeto.Border = Rectangle.NO_BORDER;
             tabla2.AddCell(celdaNeto);
             tabla2.AddCell(new Phrase("Neto a recibir:", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
             var total = _c.Total;
@@ -321,7 +321,7 @@ namespace WELRIFEN
             //Agregar datos laborales
             float[] anchoCeldas = { 120, 60, 100, 60, 80, 70, 75 };
             PdfPTable tabla = new PdfPTable(anchoCeldas);
-            tabla.DefaultCell.Border = 0;
+            tabla.DefaultCell.Border = Rectangle.NO_BORDER;
             tabla.SetTotalWidth(anchoCeldas);
             tabla.LockedWidth = true;
             if (logoEmpresa != null)
@@ -333,21 +333,21 @@ namespace WELRIFEN
                 // pairs then always start in column two, whether or not there is a logo.
                 celda.Rowspan = 7;
                 celda.HorizontalAlignment = Element.ALIGN_CENTER;
-                celda.Border = 0;
+                celda.Border = Rectangle.NO_BORDER;
                 tabla.AddCell(celda);
             }
             else
             {
                 PdfPCell celda = new PdfPCell(new Phrase());
                 celda.Rowspan = 7;
-                celda.Border = 0;
+                celda.Border = Rectangle.NO_BORDER;
                 tabla.AddCell(celda);
             }
             tabla.AddCell(new Phrase("Núm.", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
             tabla.AddCell(new Phrase(_c.Complemento.Nomina.Receptor.NumEmpleado, new Font(Font.FontFamily.HELVETICA, 8)));
             tabla.AddCell(new Phrase("Trabajador", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
             var celdaAux = new PdfPCell(new Phrase(_c.Receptor.Nombre, new Font(Font.FontFamily.HELVETICA, 8)));
-            celdaAux.Border = 0;
+            celdaAux.Border = Rectangle.NO_BORDER;
             celdaAux.Colspan = 4;
             tabla.AddCell(celdaAux);
             tabla.AddCell(new Phrase("CURP", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
@@ -398,7 +398,7 @@ namespace WELRIFEN
             tabla.AddCell(new Phrase(_c.Complemento.Nomina.Receptor.FechaInicioRelLaboral.ToShortDateString(), new Font(Font.FontFamily.HELVETICA, 8)));
             tabla.AddCell(new Phrase("Reg. fiscal", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
             var celdaAux2 = new PdfPCell(new Phrase(_c.Receptor.RegimenFiscalReceptor + " - " + ObtenerRegimenFiscal(_c.Receptor.RegimenFiscalReceptor), new Font(Font.FontFamily.HELVETICA, 8)));
-            celdaAux2.Border = 0;
+            celdaAux2.Border = Rectangle.NO_BORDER;
             celdaAux2.Colspan = 3;
             tabla.AddCell(celdaAux2);
             tabla.AddCell(new Phrase("Dom. fiscal", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
@@ -419,14 +419,14 @@ namespace WELRIFEN
             var anchosCeldas = new float[] { 80, 164.00f, 50, 90, 80, 100.00f };
 
             var table = new PdfPTable(anchosCeldas);
-            table.DefaultCell.Border = 0;
+            table.DefaultCell.Border = Rectangle.NO_BORDER;
             table.SetTotalWidth(anchosCeldas);
             table.SpacingBefore = 5f;
             table.LockedWidth = true;
 
             table.AddCell(new Phrase("Patrón/Emisor:", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
             var celdaAux = new PdfPCell(new Phrase(_c.Emisor.Nombre, new Font(Font.FontFamily.HELVETICA, 8)));
-            celdaAux.Border = 0;
+            celdaAux.Border = Rectangle.NO_BORDER;
             celdaAux.Colspan = 3;
             table.AddCell(celdaAux);
             table.AddCell(new Phrase("Reg. capital:", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
@@ -435,7 +435,7 @@ namespace WELRIFEN
             table.AddCell(new Phrase(_c.Addenda.RegCapital, new Font(Font.FontFamily.HELVETICA, 8)));
             table.AddCell(new Phrase("Dirección:", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
             var celdaAux2 = new PdfPCell(new Phrase(_c.Addenda.Direccion1, new Font(Font.FontFamily.HELVETICA, 8)));
-            celdaAux2.Border = 0;
+            celdaAux2.Border = Rectangle.NO_BORDER;
             celdaAux2.Colspan = 5;
             table.AddCell(celdaAux2);
             table.AddCell(new Phrase("R.F.C.:", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
@@ -446,7 +446,7 @@ namespace WELRIFEN
             table.AddCell(new Phrase(_c.Complemento.Nomina.Receptor.RiesgoPuesto + " - " + ObtenerRiesgoPuesto(_c.Complemento.Nomina.Receptor.RiesgoPuesto) , new Font(Font.FontFamily.HELVETICA, 8)));
             table.AddCell(new Phrase("Regimen fiscal:", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
             var celdaAux3 = new PdfPCell(new Phrase(_c.Emisor.RegimenFiscal + " - " + ObtenerRegimenFiscal(_c.Emisor.RegimenFiscal), new Font(Font.FontFamily.HELVETICA, 8)));
-            celdaAux3.Border = 0;
+            celdaAux3.Border = Rectangle.NO_BORDER;
             celdaAux3.Colspan = 3;
             table.AddCell(celdaAux3);
             table.AddCell(new Phrase("Fecha de pago:", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
@@ -463,17 +463,17 @@ namespace WELRIFEN
             float[] widths = { 565 };
 
             PdfPTable tableMsg = new PdfPTable(widths);
-            tableMsg.DefaultCell.Border = 0;
+            tableMsg.DefaultCell.Border = Rectangle.NO_BORDER;
             tableMsg.SetTotalWidth(widths);
             tableMsg.SpacingBefore = 25f;
             tableMsg.LockedWidth = true;
 
             PdfPCell celdaMsg1 = new PdfPCell(new Phrase("___________________________________", new Font(Font.FontFamily.HELVETICA, 8)));
-            celdaMsg1.Border = 0;
+            celdaMsg1.Border = Rectangle.NO_BORDER;
             celdaMsg1.HorizontalAlignment = Element.ALIGN_CENTER;
             tableMsg.AddCell(celdaMsg1);
             PdfPCell celdaMsg2 = new PdfPCell(new Phrase(_c.Receptor.Nombre, new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
-            celdaMsg2.Border = 0;
+            celdaMsg2.Border = Rectangle.NO_BORDER;
             celdaMsg2.HorizontalAlignment = Element.ALIGN_CENTER;
             tableMsg.AddCell(celdaMsg2);
             // Fixed legal acknowledgement text, printed under the signature line with the
@@ -492,7 +492,7 @@ namespace WELRIFEN
             float[] widths = { 94, 94, 94, 94, 94, 94 };
 
             PdfPTable table = new PdfPTable(widths);
-            table.DefaultCell.Border = 0;
+            table.DefaultCell.Border = Rectangle.NO_BORDER;
             table.SetTotalWidth(widths);
             table.SpacingBefore = 25f;
             table.LockedWidth = true;
@@ -662,7 +662,7 @@ namespace WELRIFEN
         {
             float[] anchosCeldas = { 280, 280 };
             var tabla = new PdfPTable(anchosCeldas);
-            tabla.DefaultCell.Border = 0;
+            tabla.DefaultCell.Border = Rectangle.NO_BORDER;
             tabla.SetTotalWidth(anchosCeldas);
             tabla.SpacingBefore = 0;
             tabla.HorizontalAlignment = Element.ALIGN_LEFT;
@@ -670,7 +670,7 @@ namespace WELRIFEN
 
             var anchosCeldasP = new float[] { 190, 90 };
             var tabla3 = new PdfPTable(anchosCeldasP);
-            tabla3.DefaultCell.Border = 0;
+            tabla3.DefaultCell.Border = Rectangle.NO_BORDER;
             tabla3.SetTotalWidth(anchosCeldasP);
             tabla3.HorizontalAlignment = Element.ALIGN_LEFT;
             tabla3.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
@@ -679,7 +679,7 @@ namespace WELRIFEN
             var celda3 = new PdfPCell(new Phrase("PERCEPCIONES", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
             celda3.Colspan = 2;
             celda3.HorizontalAlignment = Element.ALIGN_CENTER;
-            celda3.Border = 0;
+            celda3.Border = Rectangle.NO_BORDER;
             tabla3.AddCell(celda3);
 
             var celda4 = new PdfPCell(new Phrase("Concepto", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
@@ -736,14 +736,14 @@ namespace WELRIFEN
                 }
             }
             var tabla4 = new PdfPTable(anchosCeldasP);
-            tabla4.DefaultCell.Border = 0;
+            tabla4.DefaultCell.Border = Rectangle.NO_BORDER;
             tabla4.SetTotalWidth(anchosCeldasP);
             tabla4.HorizontalAlignment = Element.ALIGN_LEFT;
             tabla4.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             tabla4.LockedWidth = true;
 
             var celda6 = new PdfPCell(new Phrase("DEDUCCIONES", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
-            celda6.Border = 0;
+            celda6.Border = Rectangle.NO_BORDER;
             celda6.HorizontalAlignment = Element.ALIGN_CENTER;
             celda6.Colspan = 2;
             tabla4.AddCell(celda6);
@@ -767,11 +767,11 @@ namespace WELRIFEN
                     tabla4.AddCell(new Phrase("ISR Causado               (-)", new Font(Font.FontFamily.HELVETICA, 8)));
                     var celdaAux1 = new PdfPCell(new Phrase(_c.Addenda.IsrCausado.ToString("C2"), new Font(Font.FontFamily.HELVETICA, 8)));
                     celdaAux1.HorizontalAlignment = Element.ALIGN_RIGHT;
-                    celdaAux1.Border = 0;
+                    celdaAux1.Border = Rectangle.NO_BORDER;
                     tabla4.AddCell(celdaAux1);
                     tabla4.AddCell(new Phrase("Subsidio Aplicado        (+)", new Font(Font.FontFamily.HELVETICA, 8, Font.NORMAL)));
                     var celdaAux2 = new PdfPCell(new Phrase(_c.Addenda.SubAplicado.ToString("C2"), new Font(Font.FontFamily.HELVETICA, 8)));
-                    celdaAux2.Border = 0;
+                    celdaAux2.Border = Rectangle.NO_BORDER;
                     celdaAux2.HorizontalAlignment = Element.ALIGN_RIGHT;
                     tabla4.AddCell(celdaAux2);
                 }
@@ -782,7 +782,7 @@ namespace WELRIFEN
                     tabla4.AddCell(new Phrase(deduccion.Concepto, new Font(Font.FontFamily.HELVETICA, 8)));
                     var celdaAux = new PdfPCell(new Phrase(deduccion.Importe.ToString("C2"), new Font(Font.FontFamily.HELVETICA, 8)));
                     celdaAux.HorizontalAlignment = Element.ALIGN_RIGHT;
-                    celdaAux.Border = 0;
+                    celdaAux.Border = Rectangle.NO_BORDER;
                     tabla4.AddCell(celdaAux);
                 }
             }
@@ -790,17 +790,17 @@ namespace WELRIFEN
             // The deductions total comes from the voucher's Descuento, not from the deduction
             // lines. It is printed even when there is no Deducciones section.
             var celda2 = new PdfPCell(new Phrase(_c.Descuento.ToString("C2"), new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
-            celda2.Border = 0;
+            celda2.Border = Rectangle.NO_BORDER;
             celda2.HorizontalAlignment = Element.ALIGN_RIGHT;
             tabla4.AddCell(celda2);
 
             var celdaIzq = new PdfPCell(tabla3);
             // This negative offset lets the left panel reach a little past its cell edge.
             celdaIzq.Right = -5f;
-            celdaIzq.Border = 0;
+            celdaIzq.Border = Rectangle.NO_BORDER;
             tabla.AddCell(celdaIzq);
             var celdaDer = new PdfPCell(tabla4);
-            celdaDer.Border = 0;
+            celdaDer.Border = Rectangle.NO_BORDER;
             tabla.AddCell(celdaDer);
 
             return tabla;
