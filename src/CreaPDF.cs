@@ -597,29 +597,29 @@ namespace WELRIFEN
             celdaSello.Colspan = 4;
             table.AddCell(celdaSello);
 
-            Phrase sello2 = new Phrase();
-            sello2.Add(new Chunk("Sello digital Emisor\n", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
-            sello2.Add(new Chunk(_c.Complemento.TimbreFiscalDigital.SelloCFD, new Font(Font.FontFamily.HELVETICA, 8)));
-            PdfPCell celdaSello3 = new PdfPCell(sello2);
-            celdaSello3.Colspan = 5;
-            table.AddCell(celdaSello3);
+            Phrase selloEmisor = new Phrase();
+            selloEmisor.Add(new Chunk("Sello digital Emisor\n", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
+            selloEmisor.Add(new Chunk(_c.Complemento.TimbreFiscalDigital.SelloCFD, new Font(Font.FontFamily.HELVETICA, 8)));
+            PdfPCell celdaSelloEmisor = new PdfPCell(selloEmisor);
+            celdaSelloEmisor.Colspan = 5;
+            table.AddCell(celdaSelloEmisor);
             
             // The complement string is built from the stamp's fields in a fixed order, separated by
             // pipes, with "||" at both ends. The stamping date takes the "s" format, as in the XML.
             Phrase phrase = new Phrase();
             phrase.Add(new Chunk("Cadena original Complemento de certificado digital del SAT\n", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
-            StringBuilder cadOrig2 = new StringBuilder();
-            cadOrig2.Append("||");
-            cadOrig2.Append("1.0|");
-            cadOrig2.Append(_c.Complemento.TimbreFiscalDigital.UUID + "|");
-            cadOrig2.Append(_c.Complemento.TimbreFiscalDigital.FechaTimbrado.ToString("s") + "|");
-            cadOrig2.Append(_c.Complemento.TimbreFiscalDigital.SelloCFD + "|");
-            cadOrig2.Append(_c.Complemento.TimbreFiscalDigital.NoCertificadoSAT + "||");
+            StringBuilder cadenaOriginal = new StringBuilder();
+            cadenaOriginal.Append("||");
+            cadenaOriginal.Append("1.0|");
+            cadenaOriginal.Append(_c.Complemento.TimbreFiscalDigital.UUID + "|");
+            cadenaOriginal.Append(_c.Complemento.TimbreFiscalDigital.FechaTimbrado.ToString("s") + "|");
+            cadenaOriginal.Append(_c.Complemento.TimbreFiscalDigital.SelloCFD + "|");
+            cadenaOriginal.Append(_c.Complemento.TimbreFiscalDigital.NoCertificadoSAT + "||");
 
-            phrase.Add(new Chunk(cadOrig2.ToString(), new Font(Font.FontFamily.HELVETICA, 8)));
-            PdfPCell celdaSello2 = new PdfPCell(phrase);
-            celdaSello2.Colspan = 5;
-            table.AddCell(celdaSello2);
+            phrase.Add(new Chunk(cadenaOriginal.ToString(), new Font(Font.FontFamily.HELVETICA, 8)));
+            PdfPCell celdaCadenaOriginal = new PdfPCell(phrase);
+            celdaCadenaOriginal.Colspan = 5;
+            table.AddCell(celdaCadenaOriginal);
 
             _documento.Add(table);
         }
@@ -669,56 +669,56 @@ namespace WELRIFEN
             tabla.LockedWidth = true;
 
             var anchosCeldasP = new float[] { 190, 90 };
-            var tabla3 = new PdfPTable(anchosCeldasP);
-            tabla3.DefaultCell.Border = Rectangle.NO_BORDER;
-            tabla3.SetTotalWidth(anchosCeldasP);
-            tabla3.HorizontalAlignment = Element.ALIGN_LEFT;
-            tabla3.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
-            tabla3.LockedWidth = true;
+            var tablaPercepciones = new PdfPTable(anchosCeldasP);
+            tablaPercepciones.DefaultCell.Border = Rectangle.NO_BORDER;
+            tablaPercepciones.SetTotalWidth(anchosCeldasP);
+            tablaPercepciones.HorizontalAlignment = Element.ALIGN_LEFT;
+            tablaPercepciones.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
+            tablaPercepciones.LockedWidth = true;
 
-            var celda3 = new PdfPCell(new Phrase("PERCEPCIONES", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
-            celda3.Colspan = 2;
-            celda3.HorizontalAlignment = Element.ALIGN_CENTER;
-            celda3.Border = Rectangle.NO_BORDER;
-            tabla3.AddCell(celda3);
+            var celdaTituloPercepciones = new PdfPCell(new Phrase("PERCEPCIONES", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
+            celdaTituloPercepciones.Colspan = 2;
+            celdaTituloPercepciones.HorizontalAlignment = Element.ALIGN_CENTER;
+            celdaTituloPercepciones.Border = Rectangle.NO_BORDER;
+            tablaPercepciones.AddCell(celdaTituloPercepciones);
 
-            var celda4 = new PdfPCell(new Phrase("Concepto", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
-            celda4.HorizontalAlignment = Element.ALIGN_LEFT;
+            var celdaConcepto = new PdfPCell(new Phrase("Concepto", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
+            celdaConcepto.HorizontalAlignment = Element.ALIGN_LEFT;
             // A negative Right offset makes the cell reach slightly past its normal right edge.
-            celda4.Right = -1;
-            tabla3.AddCell(celda4);
+            celdaConcepto.Right = -1;
+            tablaPercepciones.AddCell(celdaConcepto);
 
-            var celda5 = new PdfPCell(new Phrase("Importe", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
-            celda5.HorizontalAlignment = Element.ALIGN_RIGHT;
-            tabla3.AddCell(celda5);
+            var celdaImporte = new PdfPCell(new Phrase("Importe", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
+            celdaImporte.HorizontalAlignment = Element.ALIGN_RIGHT;
+            tablaPercepciones.AddCell(celdaImporte);
 
             // Each earning line shows exempt plus taxed amounts. Example: 300.00 exempt and
             // 1200.00 taxed shows $1,500.00.
             foreach (NPercepcion p in _c.Complemento.Nomina.Percepciones.Percepcion)
             {
-                tabla3.AddCell(new Phrase(p.Concepto, new Font(Font.FontFamily.HELVETICA, 8)));
+                tablaPercepciones.AddCell(new Phrase(p.Concepto, new Font(Font.FontFamily.HELVETICA, 8)));
                 var celda = new PdfPCell(new Phrase((p.ImporteExento + p.ImporteGravado).ToString("C2"), new Font(Font.FontFamily.HELVETICA, 8)));
                 celda.HorizontalAlignment = Element.ALIGN_RIGHT;
                 celda.Border = Rectangle.RIGHT_BORDER;
-                tabla3.AddCell(celda);
+                tablaPercepciones.AddCell(celda);
             }
 
-            tabla3.AddCell(new Phrase("Suma de percepciones", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
+            tablaPercepciones.AddCell(new Phrase("Suma de percepciones", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
             // The earnings total comes from TotalSueldos, not from the sum of the lines above.
             // Other payments listed after it are not part of this figure.
-            var celda8 = new PdfPCell(new Phrase(_c.Complemento.Nomina.Percepciones.TotalSueldos.ToString("C2"), new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
-            celda8.HorizontalAlignment = Element.ALIGN_RIGHT;
-            celda8.Border = Rectangle.RIGHT_BORDER;
-            tabla3.AddCell(celda8);
+            var celdaSumaPercepciones = new PdfPCell(new Phrase(_c.Complemento.Nomina.Percepciones.TotalSueldos.ToString("C2"), new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
+            celdaSumaPercepciones.HorizontalAlignment = Element.ALIGN_RIGHT;
+            celdaSumaPercepciones.Border = Rectangle.RIGHT_BORDER;
+            tablaPercepciones.AddCell(celdaSumaPercepciones);
 
             if (_c.Complemento.Nomina.OtrosPagos != null)
             {
                 if (_c.Complemento.Nomina.OtrosPagos.OtroPago.Count > 0)
                 {
-                    tabla3.AddCell(new Phrase("Otros Pagos", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
-                    var celda7 = new PdfPCell();
-                    celda7.Border = Rectangle.RIGHT_BORDER;
-                    tabla3.AddCell(celda7);
+                    tablaPercepciones.AddCell(new Phrase("Otros Pagos", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
+                    var celdaOtrosPagos = new PdfPCell();
+                    celdaOtrosPagos.Border = Rectangle.RIGHT_BORDER;
+                    tablaPercepciones.AddCell(celdaOtrosPagos);
                     foreach (NOtroPago p in _c.Complemento.Nomina.OtrosPagos.OtroPago)
                     {
                         // One-cent other payments are left out of the listing, matching the cent
@@ -726,32 +726,32 @@ namespace WELRIFEN
                         // amount are listed, including zero.
                         if (p.Importe != 0.01M)
                         {
-                            tabla3.AddCell(new Phrase(p.Concepto, new Font(Font.FontFamily.HELVETICA, 8)));
+                            tablaPercepciones.AddCell(new Phrase(p.Concepto, new Font(Font.FontFamily.HELVETICA, 8)));
                             var celda = new PdfPCell(new Phrase(p.Importe.ToString("C2"), new Font(Font.FontFamily.HELVETICA, 8)));
                             celda.HorizontalAlignment = Element.ALIGN_RIGHT;
                             celda.Border = Rectangle.RIGHT_BORDER;
-                            tabla3.AddCell(celda);
+                            tablaPercepciones.AddCell(celda);
                         }
                     }
                 }
             }
-            var tabla4 = new PdfPTable(anchosCeldasP);
-            tabla4.DefaultCell.Border = Rectangle.NO_BORDER;
-            tabla4.SetTotalWidth(anchosCeldasP);
-            tabla4.HorizontalAlignment = Element.ALIGN_LEFT;
-            tabla4.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
-            tabla4.LockedWidth = true;
+            var tablaDeducciones = new PdfPTable(anchosCeldasP);
+            tablaDeducciones.DefaultCell.Border = Rectangle.NO_BORDER;
+            tablaDeducciones.SetTotalWidth(anchosCeldasP);
+            tablaDeducciones.HorizontalAlignment = Element.ALIGN_LEFT;
+            tablaDeducciones.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
+            tablaDeducciones.LockedWidth = true;
 
-            var celda6 = new PdfPCell(new Phrase("DEDUCCIONES", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
-            celda6.Border = Rectangle.NO_BORDER;
-            celda6.HorizontalAlignment = Element.ALIGN_CENTER;
-            celda6.Colspan = 2;
-            tabla4.AddCell(celda6);
+            var celdaTituloDeducciones = new PdfPCell(new Phrase("DEDUCCIONES", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
+            celdaTituloDeducciones.Border = Rectangle.NO_BORDER;
+            celdaTituloDeducciones.HorizontalAlignment = Element.ALIGN_CENTER;
+            celdaTituloDeducciones.Colspan = 2;
+            tablaDeducciones.AddCell(celdaTituloDeducciones);
             var existeISR = false;
-            // celda4 and celda5, the column headers, are added to both the earnings and the
-            // deductions tables.
-            tabla4.AddCell(celda4);
-            tabla4.AddCell(celda5);
+            // The column headers celdaConcepto and celdaImporte are added to both the earnings and
+            // the deductions tables.
+            tablaDeducciones.AddCell(celdaConcepto);
+            tablaDeducciones.AddCell(celdaImporte);
             if (_c.Complemento.Nomina.Deducciones != null)
             {
                 foreach (NDeduccion deduccion in _c.Complemento.Nomina.Deducciones.Deduccion)
@@ -764,42 +764,42 @@ namespace WELRIFEN
                 }
                 if (!existeISR)
                 {
-                    tabla4.AddCell(new Phrase("ISR Causado               (-)", new Font(Font.FontFamily.HELVETICA, 8)));
+                    tablaDeducciones.AddCell(new Phrase("ISR Causado               (-)", new Font(Font.FontFamily.HELVETICA, 8)));
                     var celdaAux1 = new PdfPCell(new Phrase(_c.Addenda.IsrCausado.ToString("C2"), new Font(Font.FontFamily.HELVETICA, 8)));
                     celdaAux1.HorizontalAlignment = Element.ALIGN_RIGHT;
                     celdaAux1.Border = Rectangle.NO_BORDER;
-                    tabla4.AddCell(celdaAux1);
-                    tabla4.AddCell(new Phrase("Subsidio Aplicado        (+)", new Font(Font.FontFamily.HELVETICA, 8, Font.NORMAL)));
+                    tablaDeducciones.AddCell(celdaAux1);
+                    tablaDeducciones.AddCell(new Phrase("Subsidio Aplicado        (+)", new Font(Font.FontFamily.HELVETICA, 8, Font.NORMAL)));
                     var celdaAux2 = new PdfPCell(new Phrase(_c.Addenda.SubAplicado.ToString("C2"), new Font(Font.FontFamily.HELVETICA, 8)));
                     celdaAux2.Border = Rectangle.NO_BORDER;
                     celdaAux2.HorizontalAlignment = Element.ALIGN_RIGHT;
-                    tabla4.AddCell(celdaAux2);
+                    tablaDeducciones.AddCell(celdaAux2);
                 }
 
 
                 foreach (NDeduccion deduccion in _c.Complemento.Nomina.Deducciones.Deduccion)
                 {
-                    tabla4.AddCell(new Phrase(deduccion.Concepto, new Font(Font.FontFamily.HELVETICA, 8)));
+                    tablaDeducciones.AddCell(new Phrase(deduccion.Concepto, new Font(Font.FontFamily.HELVETICA, 8)));
                     var celdaAux = new PdfPCell(new Phrase(deduccion.Importe.ToString("C2"), new Font(Font.FontFamily.HELVETICA, 8)));
                     celdaAux.HorizontalAlignment = Element.ALIGN_RIGHT;
                     celdaAux.Border = Rectangle.NO_BORDER;
-                    tabla4.AddCell(celdaAux);
+                    tablaDeducciones.AddCell(celdaAux);
                 }
             }
-            tabla4.AddCell(new Phrase("Suma de deducciones", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
+            tablaDeducciones.AddCell(new Phrase("Suma de deducciones", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
             // The deductions total comes from the voucher's Descuento, not from the deduction
             // lines. It is printed even when there is no Deducciones section.
-            var celda2 = new PdfPCell(new Phrase(_c.Descuento.ToString("C2"), new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
-            celda2.Border = Rectangle.NO_BORDER;
-            celda2.HorizontalAlignment = Element.ALIGN_RIGHT;
-            tabla4.AddCell(celda2);
+            var celdaSumaDeducciones = new PdfPCell(new Phrase(_c.Descuento.ToString("C2"), new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD)));
+            celdaSumaDeducciones.Border = Rectangle.NO_BORDER;
+            celdaSumaDeducciones.HorizontalAlignment = Element.ALIGN_RIGHT;
+            tablaDeducciones.AddCell(celdaSumaDeducciones);
 
-            var celdaIzq = new PdfPCell(tabla3);
+            var celdaIzq = new PdfPCell(tablaPercepciones);
             // This negative offset lets the left panel reach a little past its cell edge.
             celdaIzq.Right = -5f;
             celdaIzq.Border = Rectangle.NO_BORDER;
             tabla.AddCell(celdaIzq);
-            var celdaDer = new PdfPCell(tabla4);
+            var celdaDer = new PdfPCell(tablaDeducciones);
             celdaDer.Border = Rectangle.NO_BORDER;
             tabla.AddCell(celdaDer);
 
