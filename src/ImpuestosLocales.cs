@@ -17,7 +17,7 @@ namespace WELRIFEN
         /// </summary>
         private decimal _totaldeRetenciones = 0;
         private List<TrasladosLocales> _trasladosLocales;
-        private decimal _totalTraslados = 0;
+        private decimal _totaldeTraslados = 0;
 
         public string Version
         {
@@ -29,13 +29,10 @@ namespace WELRIFEN
             get { return _totaldeRetenciones; }
             set { _totaldeRetenciones = value; }
         }
-        /// <summary>
-        /// Reads and writes _totalTraslados. Callers use this property name.
-        /// </summary>
-        public decimal TotalTraslasdos
+        public decimal TotaldeTraslados
         {
-            get { return _totalTraslados; }
-            set { _totalTraslados = value; }
+            get { return _totaldeTraslados; }
+            set { _totaldeTraslados = value; }
         }
         public List<RetencionesLocales> RetencionesLocales
         {

@@ -5,17 +5,14 @@ namespace WELRIFEN
     /// </summary>
     public class Leyenda
     {
-        private string _dispocisionFiscal = string.Empty;
+        private string _disposicionFiscal = string.Empty;
         private string _norma = string.Empty;
         private string _textoLeyenda = string.Empty;
 
-        /// <summary>
-        /// Backed by _dispocisionFiscal. Callers use this property name.
-        /// </summary>
         public string DisposicionFiscal 
         {
-            get { return _dispocisionFiscal; }
-            set { _dispocisionFiscal = value; }
+            get { return _disposicionFiscal; }
+            set { _disposicionFiscal = value; }
         }
         public string Norma 
         {

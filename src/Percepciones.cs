@@ -67,14 +67,13 @@ namespace WELRIFEN
         }
 
         /// <summary>
-        /// Null by default, like JubilacionPensionRetiro. The property keeps its spelling as
-        /// declared, so bindings must use "Indeminzacion".
+        /// Null by default, like JubilacionPensionRetiro.
         /// </summary>
-        private NSeparacionIndemnizacion _separacionIndeminzacion;
-        public NSeparacionIndemnizacion SeparacionIndeminzacion
+        private NSeparacionIndemnizacion _separacionIndemnizacion;
+        public NSeparacionIndemnizacion SeparacionIndemnizacion
         {
-            get { return _separacionIndeminzacion; }
-            set { _separacionIndeminzacion = value; }
+            get { return _separacionIndemnizacion; }
+            set { _separacionIndemnizacion = value; }
         }
 
     }

@@ -5,22 +5,19 @@ namespace WELRIFEN
     /// </summary>
     public class TrasladosLocales
     {
-        private string _impLocTraslados = string.Empty;
-        private decimal _tasadeTraslados = 0;
+        private string _impLocTraslado = string.Empty;
+        private decimal _tasaTraslado = 0;
         private decimal _importe = 0;
 
-        /// <summary>
-        /// Property names differ from their fields. Callers use ImpLocTraslado and TasaTraslado.
-        /// </summary>
         public string ImpLocTraslado
         {
-            get { return _impLocTraslados; }
-            set { _impLocTraslados = value; }
+            get { return _impLocTraslado; }
+            set { _impLocTraslado = value; }
         }
         public decimal TasaTraslado
         {
-            get { return _tasadeTraslados; }
-            set { _tasadeTraslados = value; }
+            get { return _tasaTraslado; }
+            set { _tasaTraslado = value; }
         }
         public decimal Importe
         {
