@@ -37,7 +37,7 @@ namespace WELRIFEN
             set { _areaContractual = value; }
         }
 
-        public List<WELRIFEN.Erogacion> Erogacion
+        public List<Erogacion> Erogacion
         {
             get { return _erogacion; }
             set { _erogacion = value; }

@@ -43,7 +43,7 @@ namespace WELRIFEN
         /// Null until assigned, so callers must create the list before adding transfers.
         /// </summary>
         private List<PTraslado> _traslado;
-        public List<WELRIFEN.PTraslado> Traslado
+        public List<PTraslado> Traslado
         {
             get { return _traslado; }
             set { _traslado = value; }
@@ -72,7 +72,7 @@ namespace WELRIFEN
         /// Null until assigned, like the transfer list above.
         /// </summary>
         private List<PRetencion> _pretencion;
-        public List<WELRIFEN.PRetencion> Retencion
+        public List<PRetencion> Retencion
         {
             get { return _pretencion; }
             set { _pretencion = value; }

@@ -137,7 +137,7 @@ namespace WELRIFEN
 
                         filepdf = args[0].Replace(".xml", ".pdf");
                         string origenLogo = args[1];
-                        logo = System.Drawing.Image.FromFile(origenLogo);
+                        logo = Image.FromFile(origenLogo);
                         CreaPDF xpdf = new CreaPDF(filexml, filepdf, logo, true);
                     }
                     else
@@ -182,7 +182,7 @@ namespace WELRIFEN
                         {
                             filepdf = args[1];
                             string origenLogo = args[2];
-                            logo = System.Drawing.Image.FromFile(origenLogo);
+                            logo = Image.FromFile(origenLogo);
                             CreaPDF xpdf = new CreaPDF(filexml, filepdf, logo, true);
                         }
                     }
